@@ -1,0 +1,87 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using TspApplication.Dialogs;
+using TspLibrary;
+
+namespace TspApplication
+{
+    /// <summary>
+    /// Runs a task on a worker thread. A modal dialog appears only if the task is still running
+    /// after s_waitTimeBeforeDialog.
+    /// </summary>
+    class ProgressIndicator
+    {
+        static TimeSpan s_waitTimeBeforeDialog = TimeSpan.FromSeconds(1);
+        ThreadStart m_threadStart;
+        ProgressIndicatorDialog m_dialog;
+        bool m_dialogStarted;
+
+        private ProgressIndicator(ThreadStart threadStart)
+        {
+            m_threadStart = threadStart;
+        }
+
+        public static bool WaitOn(string taskName, ThreadStart threadStart, bool allowCancel)
+        {
+            ProgressIndicator pi = new ProgressIndicator(threadStart);
+
+            using (ProgressIndicatorDialog dialog = pi.m_dialog = new ProgressIndicatorDialog(taskName, allowCancel)) {
+                pi.m_dialogStarted = false;
+                // The UI thread holds this mutex until the dialog's handle exists. The worker
+                // waits on it before calling Invoke, so Invoke always has a window to target.
+                pi.m_dialogLoadedMutex.WaitOne();
+                Thread workThread = new Thread(pi.ThreadWorkStart);
+                workThread.Start();
+                // A task done within one second returns true without showing the dialog.
+                bool finishedQuickly = workThread.Join(s_waitTimeBeforeDialog);
+                if (finishedQuickly)
+                    return true;
+
+                pi.m_dialogStarted = true;
+                pi.m_dialog.HandleCreated += pi.m_dialog_HandleCreated;
+                DialogResult dialogResult = pi.m_dialog.ShowDialog();
+                // Cancel aborts the worker and waits for it to end, and the method returns false.
+                if (dialogResult == DialogResult.Cancel) {
+                    workThread.Abort();
+                    workThread.Join();
+                }
+                return dialogResult == DialogResult.OK;
+            }
+        }
+
+        private void m_dialog_HandleCreated(object sender, EventArgs e)
+        {
+            // Runs on the UI thread, which owns the mutex taken in WaitOn.
+            m_dialogLoadedMutex.ReleaseMutex();
+        }
+
+        Mutex m_dialogLoadedMutex = new Mutex();
+
+        //
+        // Implementation
+        //
+
+        delegate void CloseDialogDelegate();
+
+        private void ThreadWorkStart()
+        {
+            m_threadStart();
+
+            // Set only after the join timed out. If no dialog was started, there is nothing to
+            // close.
+            if (m_dialogStarted) {
+                m_dialogLoadedMutex.WaitOne();
+                m_dialog.Invoke(
+                    new CloseDialogDelegate(() =>
+                    {
+                        m_dialog.DialogResult = DialogResult.OK;
+                        m_dialog.ForceClose();
+                    }
+                ));
+                m_dialogLoadedMutex.ReleaseMutex();
+            }
+        }
+    }
+}
