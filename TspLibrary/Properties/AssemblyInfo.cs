@@ -1,0 +1,5 @@
+using System.Reflection;
+
+[assembly: AssemblyTitle("TspLibrary")]
+[assembly: AssemblyDescription("Geometry, documents, storage and solvers for the TSP application")]
+[assembly: AssemblyVersion("1.0.0.0")]
