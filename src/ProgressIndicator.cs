@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using TspApplication.Dialogs;
@@ -17,6 +18,7 @@ namespace TspApplication
         ThreadStart m_threadStart;
         ProgressIndicatorDialog m_dialog;
         bool m_dialogStarted;
+        Exception m_error;
 
         private ProgressIndicator(ThreadStart threadStart)
         {
@@ -37,7 +39,7 @@ namespace TspApplication
                 // A task done within one second returns true without showing the dialog.
                 bool finishedQuickly = workThread.Join(s_waitTimeBeforeDialog);
                 if (finishedQuickly)
-                    return true;
+                    return pi.Result(true);
 
                 pi.m_dialogStarted = true;
                 pi.m_dialog.HandleCreated += pi.m_dialog_HandleCreated;
@@ -47,8 +49,19 @@ namespace TspApplication
                     workThread.Abort();
                     workThread.Join();
                 }
-                return dialogResult == DialogResult.OK;
+                return pi.Result(dialogResult == DialogResult.OK);
             }
+        }
+
+        /// <summary>
+        /// Rethrows to WaitOn's caller the exception that ended the task, if any, other than the
+        /// abort that Cancel causes; otherwise returns completed.
+        /// </summary>
+        private bool Result(bool completed)
+        {
+            if (m_error != null && !(m_error is ThreadAbortException))
+                ExceptionDispatchInfo.Capture(m_error).Throw();
+            return completed;
         }
 
         private void m_dialog_HandleCreated(object sender, EventArgs e)
@@ -67,7 +80,9 @@ namespace TspApplication
 
         private void ThreadWorkStart()
         {
-            m_threadStart();
+            // An exception is kept for WaitOn, and the dialog still closes.
+            try { m_threadStart(); }
+            catch (Exception e) { m_error = e; }
 
             // Set only after the join timed out. If no dialog was started, there is nothing to
             // close.

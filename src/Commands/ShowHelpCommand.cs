@@ -21,7 +21,7 @@ namespace TspApplication.Commands
 			{
 				Process.Start(Path.Combine(
 					Path.GetDirectoryName(Application.ExecutablePath),
-					"Help\\TspApplicationUserReference.mht"));
+					"Help", "TspApplicationUserReference.mht"));
 			}
 			catch (Exception e)
 			{

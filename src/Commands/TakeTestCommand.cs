@@ -121,7 +121,7 @@ namespace TspApplication.Commands
             {
                 // One less than the number of saved tours, so -1 means no tour has been saved yet
                 // and nothing is scored.
-                int count1 = System.IO.Directory.GetFiles("No color maps\\\\results", "*.tspx").Length - 1;
+                int count1 = System.IO.Directory.GetFiles(Path.Combine("No color maps", "results"), "*.tspx").Length - 1;
 
                 if (count1 != -1)
                 {
@@ -140,7 +140,7 @@ namespace TspApplication.Commands
                     System.Console.WriteLine("--r: {0}", count1);
                     System.Console.WriteLine("--rf: {0}", randomNumber[count1]);
                     int x = 0;
-                    string curTourSavedFilePath = "No color maps\\\\results\\\\TSPMap_RandomPoints_Color_SwitchCost_" + randomNumber[count1].ToString() + "-CollectedTour.tspx";
+                    string curTourSavedFilePath = Path.Combine("No color maps", "results", "TSPMap_RandomPoints_Color_SwitchCost_" + randomNumber[count1].ToString() + "-CollectedTour.tspx");
                     System.Console.WriteLine(curTourSavedFilePath);
                     int[,] curTourSavedArray = new int[50, 3];
 

@@ -68,7 +68,7 @@ namespace TspApplication.TspViewTools
                         View.EndUpdate();
                         // This throws if the results folder does not exist relative to the current
                         // directory.
-                        mapNumber= Directory.GetFiles("No color maps\\\\results", "*.tspx").Length;
+                        mapNumber= Directory.GetFiles(Path.Combine("No color maps", "results"), "*.tspx").Length;
 
                         DialogResult result;
                         result = MessageBox.Show("You did map "+  (mapNumber + 1) + " out of 30. Are you satisfied with your answer?", "Tour Complete", 
