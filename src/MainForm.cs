@@ -57,8 +57,6 @@ namespace TspApplication
             }
             if (fileName == null)
                 form.Title = "Untitled " + (++m_untitledCount);
-            else
-                form.Text = form.Title;
             ShowChild(form);
         }
 

@@ -128,12 +128,12 @@ namespace TspApplication
         }
 
         /// <summary>
-        /// Gets or sets the filename of the underlying Tsp Document.
+        /// Gets or sets the filename of the underlying Tsp Document. The form's text follows it.
         /// </summary>
         public string FileName
         {
             get { return m_fileName; }
-            set { m_fileName = value; }
+            set { m_fileName = value; Text = Title; }
         }
       
         /// <summary>

@@ -245,6 +245,7 @@ namespace Tests.Program
 
             Click("File", "Save As");
             AppHarness.AnswerFileDialog(Path.Combine(dir, "f.tspx"));
+            Assert.AreEqual("f.tspx", AppHarness.Ui(() => form.Text));
             AddCities(form, 1, 1);
             Click("File", "Save");
             Assert.AreEqual(5, Load(Path.Combine(dir, "f.tspx")).Cities.Count);
