@@ -121,12 +121,18 @@ namespace TspApplication
 
         /// <summary>
         /// Mono disables the children while a modal dialog is open. The merged items, drawn here
-        /// but owned by the child's strips, are repainted when it is enabled again.
+        /// but owned by the child's strips, are repainted when it is enabled again, and the child's
+        /// active control is focused again.
         /// </summary>
         private void child_EnabledChanged(object sender, EventArgs e)
         {
             foreach (Control strip in new Control[] { menuStrip, mainToolStrip, specialPurposeToolStrip, statusStrip })
                 strip.Invalidate();
+            // Disabling took the keyboard focus from the child's active control; it gets it back, so
+            // keys (Delete, G, O, [ and ]) reach the document again.
+            Control active = ((Form)sender).ActiveControl;
+            if (((Form)sender).Enabled && active != null)
+                BeginInvoke(new MethodInvoker(() => { if (!active.IsDisposed) active.Focus(); }));
         }
 
         /// <summary>

@@ -136,6 +136,8 @@ namespace Tests.Program
             AppHarness.Ui(() => AppHarness.FindControl<NumericUpDown>(generate, null).Value = 20);
             AppHarness.ClickButton(generate, "OK");
             Assert.AreEqual(20, CityCount(form));
+            // Keys reach the map again once the dialog is gone.
+            AppHarness.WaitUntil(() => form.View.Focused, "the map to have the focus");
             AppHarness.PressKey(form, Keys.G);
             AppHarness.ClickButton(AppHarness.WaitForForm<UniformPointsGeneratorOptions>(), "Cancel");
             Assert.AreEqual(20, CityCount(form));
