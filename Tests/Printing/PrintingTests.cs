@@ -115,6 +115,8 @@ namespace Tests.Printing
                     if (!m_oldPdfs.Contains(file) && Run("pdfinfo", "\"" + file + "\"").Contains("Pages:"))
                         pdf = file;
             }
+            // cups-pdf may still be finishing the file it has started.
+            Thread.Sleep(1000);
             StringAssert.IsMatch(@"Pages:\s+1\s", Run("pdfinfo", "\"" + pdf + "\""));
             string prefix = Path.Combine(Folder, "page");
             Run("pdftoppm", "-r 100 -gray -singlefile \"" + pdf + "\" \"" + prefix + "\"");
