@@ -30,6 +30,8 @@ namespace TspLibrary
         private List<State> m_openUpdates = new List<State>();
         private List<int> m_openUpdateChangeCounts = new List<int>();
         private string m_openUpdateTitle;
+        // The change count at the start of the update just popped.
+        private int m_openUpdateChangeCount;
         private int m_changeCount;
         // True while contents are replaced wholesale, so the single changes are not reported.
         private bool m_replacing;
@@ -273,9 +275,6 @@ namespace TspLibrary
             }
             Raise(UpdatesChanged);
         }
-
-        // The change count at the start of the update just popped.
-        private int m_openUpdateChangeCount;
 
         private State PopOpenUpdate()
         {
