@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -223,6 +224,10 @@ namespace Tests.Helpers
         /// </summary>
         public static void AnswerFileDialog(params string[] paths)
         {
+            // Mono's dialog starts in the last folder used or, when that is gone, in ~/Desktop, and
+            // refuses any name while its folder does not exist: ~/Desktop is made, as a desktop
+            // session has it.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Form dialog = WaitForForm(f => f.GetType().DeclaringType == typeof(CommonDialog), "a file dialog");
             string text = paths.Length == 1 ? paths[0] : "\"" + string.Join("\" \"", paths) + "\"";
             Ui(() =>

@@ -71,8 +71,8 @@ namespace Tests.Printing
             TspPrintOptionsDialog options = AppHarness.WaitForForm<TspPrintOptionsDialog>();
             AppHarness.Ui(() =>
             {
-                Find<RadioButton>(options, "customScalingRadioButton").Checked = true;
-                Find<TextBox>(options, "scaleFactorTextBox").Text = "0.5";
+                AppHarness.FindControl<RadioButton>(options, "customScalingRadioButton").Checked = true;
+                AppHarness.FindControl<TextBox>(options, "scaleFactorTextBox").Text = "0.5";
             });
             AppHarness.ClickButton(options, "OK");
             AppHarness.ClickButton(AppHarness.WaitForForm(f => f.Text == "Print" && !(f is TspPrintOptionsDialog), "the print dialog"), "OK");

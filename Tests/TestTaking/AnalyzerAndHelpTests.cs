@@ -35,12 +35,12 @@ namespace Tests.TestTaking
 
             BeginClick("Tools", "Analyzer");
             AnalyzerDialog dialog = AppHarness.WaitForForm<AnalyzerDialog>();
-            AppHarness.Ui(() => Find<PathBrowse>(dialog, "folderPathBrowse").Path = ResultsFolder);
+            AppHarness.Ui(() => AppHarness.FindControl<PathBrowse>(dialog, "folderPathBrowse").Path = ResultsFolder);
             AppHarness.ClickButton(dialog, "Analyze");
             string[][] rows = AppHarness.Ui(() =>
             {
                 List<string[]> texts = new List<string[]>();
-                foreach (ListViewItem item in Find<ListView>(dialog, "resultsListView").Items)
+                foreach (ListViewItem item in AppHarness.FindControl<ListView>(dialog, "resultsListView").Items)
                 {
                     List<string> cells = new List<string>();
                     foreach (ListViewItem.ListViewSubItem cell in item.SubItems)

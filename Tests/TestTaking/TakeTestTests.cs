@@ -82,9 +82,9 @@ namespace Tests.TestTaking
             StringAssert.StartsWith("You did map 1 out of 30.", AppHarness.AnswerMessageBox("Yes"));
 
             Form1 result = AppHarness.WaitForForm<Form1>();
-            Assert.AreEqual("Well done on map one.", AppHarness.Ui(() => Find<Label>(result, "messageLabel").Text));
-            Assert.AreEqual(TourLength(MakeCities(50, 1)), NumberOf(Find<Label>(result, "tourLengthLabel")), 0.01);
-            Assert.AreEqual(1234.5, NumberOf(Find<Label>(result, "optimalLengthLabel")), 0.01);
+            Assert.AreEqual("Well done on map one.", AppHarness.Ui(() => AppHarness.FindControl<Label>(result, "messageLabel").Text));
+            Assert.AreEqual(TourLength(MakeCities(50, 1)), NumberOf(AppHarness.FindControl<Label>(result, "tourLengthLabel")), 0.01);
+            Assert.AreEqual(1234.5, NumberOf(AppHarness.FindControl<Label>(result, "optimalLengthLabel")), 0.01);
             AppHarness.ClickButton(result, "OK");
             Assert.AreEqual("Click OK when ready.", AppHarness.AnswerMessageBox("OK"));
 
@@ -131,7 +131,7 @@ namespace Tests.TestTaking
 
             StartTest(testFile);
             Form1 result = AppHarness.WaitForForm<Form1>();
-            Assert.AreEqual(tour.Length, NumberOf(Find<Label>(result, "tourLengthLabel")), 0.01);
+            Assert.AreEqual(tour.Length, NumberOf(AppHarness.FindControl<Label>(result, "tourLengthLabel")), 0.01);
             AppHarness.ClickButton(result, "OK");
             Assert.AreEqual("Click OK when ready.", AppHarness.AnswerMessageBox("OK"));
         }

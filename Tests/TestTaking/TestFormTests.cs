@@ -15,7 +15,7 @@ namespace Tests.TestTaking
         private TestForm Open(string path)
         {
             BeginClick("File", "Open");
-            AnswerFileDialog(path);
+            AppHarness.AnswerFileDialog(path);
             AppHarness.WaitUntil(() => AppHarness.MainForm.ActiveMdiChild is TestForm &&
                 ((TestForm)AppHarness.MainForm.ActiveMdiChild).FilePath == path, "the test to open");
             return Active<TestForm>();
@@ -28,22 +28,22 @@ namespace Tests.TestTaking
             File.WriteAllLines(path, new[] { "Message intro.txt", "Problem map1.tspx" });
             TestForm form = Open(path);
             Assert.AreEqual("test.txt", AppHarness.Ui(() => form.Text));
-            Assert.AreEqual(2, AppHarness.Ui(() => Find<ListBox>(form, "tasksListBox").Items.Count));
+            Assert.AreEqual(2, AppHarness.Ui(() => AppHarness.FindControl<ListBox>(form, "tasksListBox").Items.Count));
 
             AppHarness.Ui(() =>
             {
-                Find<ListBox>(form, "tasksListBox").SelectedIndex = 1;
-                Find<ComboBox>(form, "kindComboBox").SelectedItem = "Message";
-                Find<TextBox>(form, "fileTextBox").Text = "thanks.txt";
+                AppHarness.FindControl<ListBox>(form, "tasksListBox").SelectedIndex = 1;
+                AppHarness.FindControl<ComboBox>(form, "kindComboBox").SelectedItem = "Message";
+                AppHarness.FindControl<TextBox>(form, "fileTextBox").Text = "thanks.txt";
             });
             Click("File", "Save");
             CollectionAssert.AreEqual(new[] { "Message intro.txt", "Message thanks.txt" }, File.ReadAllLines(path));
 
             string copy = Path.Combine(Folder, "copy.txt");
-            AppHarness.Ui(() => Find<Button>(form, "addButton").PerformClick());
-            AppHarness.Ui(() => Find<TextBox>(form, "fileTextBox").Text = "map2.tspx");
+            AppHarness.Ui(() => AppHarness.FindControl<Button>(form, "addButton").PerformClick());
+            AppHarness.Ui(() => AppHarness.FindControl<TextBox>(form, "fileTextBox").Text = "map2.tspx");
             BeginClick("File", "Save As");
-            AnswerFileDialog(copy);
+            AppHarness.AnswerFileDialog(copy);
             AppHarness.WaitUntil(() => form.Text == "copy.txt", "the title to show the new file");
             AppHarness.Ui(() => form.Close());
 

@@ -95,15 +95,6 @@ namespace Tests.TestTaking
             AppHarness.BeginUi(() => item.PerformClick());
         }
 
-        /// <summary>
-        /// The control of the given name on a form (for private designer fields). It only walks
-        /// the control tree, so it may be called on either thread.
-        /// </summary>
-        public static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
         /// <summary>The active document window.</summary>
         public static T Active<T>() where T : Form
         {
@@ -128,33 +119,6 @@ namespace Tests.TestTaking
                 AppHarness.Ui(click);
             else
                 AppHarness.BeginUi(click);
-        }
-
-        /// <summary>
-        /// Answers the open file dialog (Open or Save As) with a full path, as a person types it.
-        /// Mono's dialog starts in the last folder used or, when that is gone, in ~/Desktop, and
-        /// refuses any name while its folder does not exist: so ~/Desktop is made first, as a
-        /// desktop session has it.
-        /// </summary>
-        public static void AnswerFileDialog(string path)
-        {
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
-            Form dialog = AppHarness.WaitForForm(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm",
-                "a file dialog");
-            string button = AppHarness.Ui(() =>
-            {
-                string text = null;
-                foreach (Control control in dialog.Controls)
-                {
-                    ComboBox fileName = control as ComboBox;
-                    if (fileName != null && fileName.DropDownStyle != ComboBoxStyle.DropDownList)
-                        fileName.Text = path;
-                    if (control is Button && (control.Text == "Open" || control.Text == "Save"))
-                        text = control.Text;
-                }
-                return text;
-            });
-            AppHarness.ClickButton(dialog, button);
         }
 
         /// <summary>
