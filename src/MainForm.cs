@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using TspApplication.Commands;
 
@@ -121,18 +122,19 @@ namespace TspApplication
 
         /// <summary>
         /// Mono disables the children while a modal dialog is open. The merged items, drawn here
-        /// but owned by the child's strips, are repainted when it is enabled again, and the child's
-        /// active control is focused again.
+        /// but owned by the child's strips, are repainted when it is enabled again, and the active
+        /// child's active control is focused again.
         /// </summary>
         private void child_EnabledChanged(object sender, EventArgs e)
         {
             foreach (Control strip in new Control[] { menuStrip, mainToolStrip, specialPurposeToolStrip, statusStrip })
                 strip.Invalidate();
             // Disabling took the keyboard focus from the child's active control; it gets it back, so
-            // keys (Delete, G, O, [ and ]) reach the document again.
+            // keys (Delete, G, O, [ and ]) reach the document again. Every child is enabled again,
+            // and the dialog may have opened another one: only the one active by then is focused.
             Control active = ((Form)sender).ActiveControl;
             if (((Form)sender).Enabled && active != null)
-                BeginInvoke(new MethodInvoker(() => { if (!active.IsDisposed) active.Focus(); }));
+                BeginInvoke(new MethodInvoker(() => { if (!active.IsDisposed && ActiveMdiChild == sender) active.Focus(); }));
         }
 
         /// <summary>
@@ -198,7 +200,15 @@ namespace TspApplication
                         if (source is ToolStripMenuItem && target is ToolStripMenuItem && source.Text == target.Text)
                             ToolStripManager.RevertMerge(((ToolStripMenuItem)target).DropDown,
                                 ((ToolStripMenuItem)source).DropDown);
-                ToolStripManager.RevertMerge(menuStrip, child.MainMenuStrip);
+                // Mono keeps both menu bars marked as merged, and merges neither again, when this
+                // finds none of the child's items at the top level, as with a test's File items.
+                if (!ToolStripManager.RevertMerge(menuStrip, child.MainMenuStrip))
+                {
+                    PropertyInfo merged = typeof(ToolStrip).GetProperty("IsCurrentlyMerged", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (merged != null)
+                        foreach (ToolStrip strip in new ToolStrip[] { menuStrip, child.MainMenuStrip })
+                            merged.SetValue(strip, false, null);
+                }
             }
             if (child.MainToolStrip != null)
                 ToolStripManager.RevertMerge(mainToolStrip, child.MainToolStrip);

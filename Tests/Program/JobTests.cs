@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -254,6 +255,26 @@ namespace Tests.Program
         }
 
         [Test]
+        public void KeysGoToTheDocumentOpenedFromADialog()
+        {
+            string file = Path.Combine(TempDirectory(), "map.tspx");
+            new TspDocument().Save(file, TspDocumentParts.All);
+            TspForm untitled = NewDocument();
+            ClickTool("Open");
+            Form dialog = AppHarness.WaitForForm(f => f.GetType().DeclaringType == typeof(CommonDialog), "a file dialog");
+            // The file name typed and Enter pressed as a user does: the dialog closes in a message of
+            // its own, and the map opens before what was queued meanwhile runs.
+            AppHarness.Ui(() =>
+            {
+                dialog.ActiveControl.Text = file;
+                PostKeyDown(dialog.ActiveControl, Keys.Enter);
+            });
+            AppHarness.WaitUntil(() => Main.ActiveMdiChild != untitled, "the map to open");
+            TspForm opened = AppHarness.Ui(() => (TspForm)Main.ActiveMdiChild);
+            Assert.IsTrue(AppHarness.Ui(() => opened.View.Focused && !untitled.View.Focused));
+        }
+
+        [Test]
         public void ClosingAChangedDocumentAsksToSave()
         {
             string file = Path.Combine(TempDirectory(), "saved.tspx");
@@ -279,6 +300,15 @@ namespace Tests.Program
         static int CityCount(TspForm form)
         {
             return AppHarness.Ui(() => form.View.Document.Cities.Count);
+        }
+
+        /// <summary>Posts a key press to a control's window, to be handled by the message loop as the display's are.</summary>
+        static void PostKeyDown(Control control, Keys key)
+        {
+            Assembly forms = typeof(Control).Assembly;
+            forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null,
+                new[] { typeof(IntPtr), forms.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null)
+                .Invoke(null, new object[] { control.Handle, 0x100, (IntPtr)key, IntPtr.Zero });
         }
 
         static int Zoom(TspForm form)

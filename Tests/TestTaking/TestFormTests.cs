@@ -53,5 +53,23 @@ namespace Tests.TestTaking
             Assert.AreEqual("thanks.txt", ((OkCancelBoxTask)reopened.Document.Tasks[1]).ContentFile);
             Assert.AreEqual("map2.tspx", ((SolveTspProblemTask)reopened.Document.Tasks[2]).ProblemFile);
         }
+
+        [Test]
+        public void AMapOpenedAfterATestGetsItsMenusAndTheTestItsOwn()
+        {
+            string path = Path.Combine(Folder, "test.txt");
+            File.WriteAllLines(path, new[] { "Message intro.txt" });
+            TestForm test = Open(path);
+            AppHarness.Ui(() => test.Close());
+            for (int i = 0; i < 2; i++)
+            {
+                Click("File", "New");
+                Assert.IsTrue(AppHarness.Ui(() => FindItem("File", "Save As (Advanced)").Enabled));
+                FindItem("File", "Import");
+                FindItem("Algorithms", "Calculate Optimal Tour");
+                Open(path);
+                Assert.IsTrue(AppHarness.Ui(() => FindItem("File", "Save").Enabled));
+            }
+        }
     }
 }
