@@ -58,6 +58,10 @@ namespace TspApplication
                     }
                 }
 
+                // Mono's preview and print dialogs leave their print controller on the document,
+                // where it would take over the next print or preview: each starts from the standard one.
+                m_printDocument.PrintController = new System.Drawing.Printing.StandardPrintController();
+
                 // The preview dialog renders through the same PrintPage handler, so previewing
                 // reads m_tspDocument and m_scalingOptions just as printing does.
                 if (showPreview == true) // Show the print preview window

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -77,6 +78,26 @@ namespace Tests.Printing
             AppHarness.ClickButton(options, "OK");
             AppHarness.ClickButton(AppHarness.WaitForForm(f => f.Text == "Print" && !(f is TspPrintOptionsDialog), "the print dialog"), "OK");
             AssertDrawnAt(PrintedPage(), 0.5);
+            PreviewShowsOnePage();
+        }
+
+        [Test]
+        public void QuickPrintAfterAPreviewPrintsThePage()
+        {
+            PreviewShowsOnePage();
+            QuickPrintShrinksTheDocumentToFitOnePage();
+        }
+
+        /// <summary>File > Print Preview, options as they are: its window shows the page, then it is closed.</summary>
+        private static void PreviewShowsOnePage()
+        {
+            BeginClick("File", "Print Preview");
+            AppHarness.ClickButton(AppHarness.WaitForForm<TspPrintOptionsDialog>(), "OK");
+            PrintPreviewDialog preview = AppHarness.WaitForForm<PrintPreviewDialog>();
+            FieldInfo pages = typeof(PrintPreviewControl).GetField("page_infos", BindingFlags.Instance | BindingFlags.NonPublic);
+            AppHarness.WaitUntil(() => pages.GetValue(preview.PrintPreviewControl) != null, "the preview");
+            Assert.AreEqual(1, AppHarness.Ui(() => ((Array)pages.GetValue(preview.PrintPreviewControl)).Length));
+            AppHarness.Ui(() => preview.Close());
         }
 
         /// <summary>
