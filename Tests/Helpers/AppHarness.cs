@@ -228,7 +228,7 @@ namespace Tests.Helpers
             // refuses any name while its folder does not exist: ~/Desktop is made, as a desktop
             // session has it.
             Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
-            Form dialog = WaitForForm(f => f.GetType().DeclaringType == typeof(CommonDialog), "a file dialog");
+            Form dialog = WaitForFileDialog();
             string text = paths.Length == 1 ? paths[0] : "\"" + string.Join("\" \"", paths) + "\"";
             Ui(() =>
             {
@@ -241,6 +241,14 @@ namespace Tests.Helpers
                 fileName.Text = text;
             });
             ClickButton(dialog, Ui(() => FindButton(dialog, "Save") != null) ? "Save" : "Open");
+        }
+
+        /// <summary>
+        /// Waits for an open or save file dialog and returns it.
+        /// </summary>
+        public static Form WaitForFileDialog()
+        {
+            return WaitForForm(f => f.GetType().DeclaringType == typeof(CommonDialog), "a file dialog");
         }
 
         /// <summary>

@@ -261,7 +261,7 @@ namespace Tests.Program
             new TspDocument().Save(file, TspDocumentParts.All);
             TspForm untitled = NewDocument();
             ClickTool("Open");
-            Form dialog = AppHarness.WaitForForm(f => f.GetType().DeclaringType == typeof(CommonDialog), "a file dialog");
+            Form dialog = AppHarness.WaitForFileDialog();
             // The file name typed and Enter pressed as a user does: the dialog closes in a message of
             // its own, and the map opens before what was queued meanwhile runs.
             AppHarness.Ui(() =>
