@@ -424,6 +424,7 @@ namespace TspApplication
 
         private void TspView_MouseDown(object sender, MouseEventArgs e)
         {
+            Focus();
             Point canvasPoint = FormToCanvasLocation(e.Location);
             Part part = DeterminePartClicked(canvasPoint);
             if (part == Part.City)

@@ -267,11 +267,33 @@ namespace Tests.Program
             AppHarness.Ui(() =>
             {
                 dialog.ActiveControl.Text = file;
-                PostKeyDown(dialog.ActiveControl, Keys.Enter);
+                PostMessage(dialog.ActiveControl, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
             });
             AppHarness.WaitUntil(() => Main.ActiveMdiChild != untitled, "the map to open");
             TspForm opened = AppHarness.Ui(() => (TspForm)Main.ActiveMdiChild);
             Assert.IsTrue(AppHarness.Ui(() => opened.View.Focused && !untitled.View.Focused));
+        }
+
+        [Test]
+        public void ClickingTheMapAfterATypedDialogGivesItTheKeys()
+        {
+            TspForm form = NewDocument();
+            AppHarness.Ui(() => AppHarness.FindControl<Button>(Main, "showAllButton").Focus());
+            Click("Map", "Generate", "Uniform Random Points");
+            UniformPointsGeneratorOptions generate = AppHarness.WaitForForm<UniformPointsGeneratorOptions>();
+            AppHarness.Ui(() =>
+            {
+                generate.ActiveControl.Text = "5";
+                PostMessage(generate.ActiveControl, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            });
+            AppHarness.WaitUntil(() => CityCount(form) == 5, "the cities");
+            // A left button pressed and released at (1, 1) of the map, as the display sends them.
+            AppHarness.Ui(() =>
+            {
+                PostMessage(form.View, 0x201, (IntPtr)1, (IntPtr)0x10001);
+                PostMessage(form.View, 0x202, IntPtr.Zero, (IntPtr)0x10001);
+            });
+            Assert.IsTrue(AppHarness.Ui(() => form.View.Focused));
         }
 
         [Test]
@@ -302,13 +324,13 @@ namespace Tests.Program
             return AppHarness.Ui(() => form.View.Document.Cities.Count);
         }
 
-        /// <summary>Posts a key press to a control's window, to be handled by the message loop as the display's are.</summary>
-        static void PostKeyDown(Control control, Keys key)
+        /// <summary>Posts a message to a control's window, to be handled by the message loop as the display's are.</summary>
+        static void PostMessage(Control control, int msg, IntPtr wParam, IntPtr lParam)
         {
             Assembly forms = typeof(Control).Assembly;
             forms.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null,
                 new[] { typeof(IntPtr), forms.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null)
-                .Invoke(null, new object[] { control.Handle, 0x100, (IntPtr)key, IntPtr.Zero });
+                .Invoke(null, new object[] { control.Handle, msg, wParam, lParam });
         }
 
         static int Zoom(TspForm form)
