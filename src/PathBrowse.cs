@@ -131,6 +131,7 @@ namespace TspApplication
                     openFileDialog.DefaultExt = m_defaultExtension;
                     if (openFileDialog.ShowDialog() == DialogResult.OK)
                         Path = openFileDialog.FileName;
+                    openFileDialog.Dispose();
                     break;
                 case TspApplication.BrowseType.SaveFile:
                     SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -140,6 +141,7 @@ namespace TspApplication
                     saveFileDialog.DefaultExt = m_defaultExtension;
                     if (saveFileDialog.ShowDialog() == DialogResult.OK)
                         Path = saveFileDialog.FileName;
+                    saveFileDialog.Dispose();
                     break;
                 case TspApplication.BrowseType.OpenDirectory:
                     FolderBrowserDialog folderDialog = new FolderBrowserDialog();
@@ -148,6 +150,7 @@ namespace TspApplication
                     folderDialog.ShowNewFolderButton = true;
                     if (folderDialog.ShowDialog() == DialogResult.OK)
                         Path = folderDialog.SelectedPath;
+                    folderDialog.Dispose();
                     break;
                 // Reached only for values outside the three handled browse types.
                 default:

@@ -18,6 +18,7 @@ namespace TspApplication
         ThreadStart m_threadStart;
         ProgressIndicatorDialog m_dialog;
         bool m_dialogStarted;
+        bool m_finished;
         Exception m_error;
 
         private ProgressIndicator(ThreadStart threadStart)
@@ -29,6 +30,7 @@ namespace TspApplication
         {
             ProgressIndicator pi = new ProgressIndicator(threadStart);
 
+            using (pi.m_dialogLoadedMutex)
             using (ProgressIndicatorDialog dialog = pi.m_dialog = new ProgressIndicatorDialog(taskName, allowCancel)) {
                 pi.m_dialogStarted = false;
                 // The UI thread holds this mutex until the dialog's handle exists. The worker
@@ -38,17 +40,24 @@ namespace TspApplication
                 workThread.Start();
                 // A task done within one second returns true without showing the dialog.
                 bool finishedQuickly = workThread.Join(s_waitTimeBeforeDialog);
-                if (finishedQuickly)
+                // The worker marks itself finished under the same lock before it reads
+                // m_dialogStarted, so either it closes the dialog or no dialog is shown.
+                lock (pi) {
+                    finishedQuickly = pi.m_finished;
+                    pi.m_dialogStarted = !finishedQuickly;
+                }
+                if (finishedQuickly) {
+                    pi.m_dialogLoadedMutex.ReleaseMutex();
                     return pi.Result(true);
+                }
 
-                pi.m_dialogStarted = true;
                 pi.m_dialog.HandleCreated += pi.m_dialog_HandleCreated;
                 DialogResult dialogResult = pi.m_dialog.ShowDialog();
-                // Cancel aborts the worker and waits for it to end, and the method returns false.
-                if (dialogResult == DialogResult.Cancel) {
+                // Cancel aborts the worker, and the method returns false. Either way the worker
+                // has ended, and let go of the mutex, before the mutex is disposed.
+                if (dialogResult == DialogResult.Cancel)
                     workThread.Abort();
-                    workThread.Join();
-                }
+                workThread.Join();
                 return pi.Result(dialogResult == DialogResult.OK);
             }
         }
@@ -83,6 +92,8 @@ namespace TspApplication
             // An exception is kept for WaitOn, and the dialog still closes.
             try { m_threadStart(); }
             catch (Exception e) { m_error = e; }
+            lock (this)
+                m_finished = true;
 
             // Set only after the join timed out. If no dialog was started, there is nothing to
             // close.

@@ -323,6 +323,8 @@ namespace TspApplication
                 m_document.CitiesVisible = value;
                 foreach (DocumentTour2D tour in m_document.Tours)
                     tour.Visible = value;
+                foreach (DocumentGroup group in m_document.Groups)
+                    group.Visible = value;
                 m_document.ShapesVisible = value;
                 updateScope.Complete();
             }
@@ -342,6 +344,9 @@ namespace TspApplication
             using (UpdateScope updateScope = m_document.CreateUpdateScope("Remove Document Item(s)")) {
                 if (treeView1.SelectedNode.Tag is TspLibrary.DocumentTour2D)
                     m_document.Tours.Remove((TspLibrary.DocumentTour2D)treeView1.SelectedNode.Tag);
+
+                else if (treeView1.SelectedNode.Tag is TspLibrary.DocumentGroup)
+                    m_document.Groups.Remove((TspLibrary.DocumentGroup)treeView1.SelectedNode.Tag);
 
                 else if ((treeView1.SelectedNode.Tag is string) && ((string)treeView1.SelectedNode.Tag == "points"))
                     m_document.Cities.Clear();

@@ -411,8 +411,7 @@ namespace TspApplication
             this.zoomOutToolStripMenuItem.MergeIndex = 1;
             this.zoomOutToolStripMenuItem.Name = "zoomOutToolStripMenuItem";
             this.zoomOutToolStripMenuItem.ShortcutKeyDisplayString = "Ctrl+Minus";
-            this.zoomOutToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((((((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton) 
-            | System.Windows.Forms.Keys.Cancel) 
+            this.zoomOutToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((((((System.Windows.Forms.Keys.LButton | System.Windows.Forms.Keys.MButton) 
             | System.Windows.Forms.Keys.Back) 
             | System.Windows.Forms.Keys.ShiftKey) 
             | System.Windows.Forms.Keys.Space) 

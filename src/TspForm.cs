@@ -835,11 +835,11 @@ namespace TspApplication
         /// <summary>
         /// KeyPreview is on, so these single-key shortcuts reach the form before the focused
         /// control does. The menu items only display "[", "]", "O" and "G"; the actual handling
-        /// happens here.
+        /// happens here, for the keys pressed without modifiers.
         /// </summary>
         private void TspForm_KeyDown(object sender, KeyEventArgs e)
         {
-            switch (e.KeyCode)
+            switch (e.KeyData)
             {
                 case Keys.OemOpenBrackets:
                     new ShowPreviousElementCommand(this).Execute();

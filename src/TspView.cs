@@ -506,6 +506,11 @@ namespace TspApplication
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                m_selectedCityPen.Dispose();
+                m_tourPen.Dispose();
+            }
             base.Dispose(disposing);
         }
 

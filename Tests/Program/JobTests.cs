@@ -185,6 +185,7 @@ namespace Tests.Program
             TspForm form = NewDocument();
             AddCities(form, 10, 10, 100, 10, 100, 100);
             DocumentTour2D tour = null;
+            DocumentGroup group = new DocumentGroup("My Group");
             AppHarness.Ui(() =>
             {
                 TspDocument doc = form.View.Document;
@@ -192,7 +193,7 @@ namespace Tests.Program
                 doc.Tours.Add(tour);
                 doc.Rectangles.Add(new DocumentRectangle(new Point2D(0, 0), new Point2D(5, 5)));
                 doc.LineSegments.Add(new DocumentLineSegment(new Point2D(0, 0), new Point2D(5, 5)));
-                doc.Groups.Add(new DocumentGroup("My Group"));
+                doc.Groups.Add(group);
             });
             TreeView tree = AppHarness.Ui(() => AppHarness.FindControl<TreeView>(form.SidebarPanel, null));
             Assert.AreEqual("3 Points|2 Shapes|My Tour|My Group", NodeTexts(form, tree));
@@ -200,16 +201,20 @@ namespace Tests.Program
             AppHarness.Ui(() => tree.Nodes[2].Checked = false);
             Assert.IsFalse(AppHarness.Ui(() => tour.Visible));
             AppHarness.ClickButton(Main, "Hide All");
-            Assert.IsFalse(AppHarness.Ui(() => form.View.Document.CitiesVisible || form.View.Document.ShapesVisible));
+            Assert.IsFalse(AppHarness.Ui(() => form.View.Document.CitiesVisible || form.View.Document.ShapesVisible || group.Visible));
             AppHarness.ClickButton(Main, "Show All");
-            Assert.IsTrue(AppHarness.Ui(() => form.View.Document.CitiesVisible && tour.Visible));
+            Assert.IsTrue(AppHarness.Ui(() => form.View.Document.CitiesVisible && tour.Visible && group.Visible));
 
-            AppHarness.BeginUi(() =>
+            // Remove on the third node takes the tour, then the group.
+            foreach (string left in new[] { "3 Points|2 Shapes|My Group", "3 Points|2 Shapes" })
             {
-                tree.SelectedNode = tree.Nodes[2];
-                tree.ContextMenuStrip.Items[0].PerformClick();
-            });
-            Assert.AreEqual("3 Points|2 Shapes|My Group", NodeTexts(form, tree));
+                AppHarness.BeginUi(() =>
+                {
+                    tree.SelectedNode = tree.Nodes[2];
+                    tree.ContextMenuStrip.Items[0].PerformClick();
+                });
+                Assert.AreEqual(left, NodeTexts(form, tree));
+            }
         }
 
         [Test]

@@ -35,7 +35,7 @@ namespace Tests.TestTaking
         }
 
         /// <summary>Starts Tools > Take Test and answers its options dialog.</summary>
-        private void StartTest(string testFile)
+        private void StartTest(string testFile, string results = null)
         {
             BeginClick("Tools", "Take Test");
             TestTakingOptionsDialog dialog = AppHarness.WaitForForm<TestTakingOptionsDialog>();
@@ -43,7 +43,7 @@ namespace Tests.TestTaking
             {
                 dialog.TestFile = testFile;
                 dialog.TestFilesDirectory = Path.GetDirectoryName(testFile);
-                dialog.ResultsDirectory = ResultsFolder;
+                dialog.ResultsDirectory = results ?? ResultsFolder;
             });
             AppHarness.ClickButton(dialog, "OK");
         }
@@ -71,7 +71,7 @@ namespace Tests.TestTaking
         }
 
         [Test]
-        public void TakingATestShowsTheMessageRunsBothMapsAndScoresTheFirstTour()
+        public void TakingATestShowsTheMessageRunsBothMapsAndScoresEachTour()
         {
             string testFile = LayOutTestRun("Message intro.txt",
                 "Problem TSPMap_RandomPoints_Color_SwitchCost_1.tspx", "Problem TSPMap_RandomPoints_Color_SwitchCost_2.tspx");
@@ -100,6 +100,9 @@ namespace Tests.TestTaking
 
             DrawTourOnMap(form, 2);
             StringAssert.StartsWith("You did map 2 out of 30.", AppHarness.AnswerMessageBox("Yes"));
+            result = AppHarness.WaitForForm<Form1>();
+            Assert.AreEqual("Well done on map two.", AppHarness.Ui(() => AppHarness.FindControl<Label>(result, "messageLabel").Text));
+            AppHarness.ClickButton(result, "OK");
             Assert.AreEqual("Test Completed.", AppHarness.AnswerMessageBox("OK"));
             Assert.IsTrue(File.Exists(Path.Combine(ResultsFolder, "TSPMap_RandomPoints_Color_SwitchCost_1-CollectedTour.tspx")));
             Assert.IsTrue(File.Exists(Path.Combine(ResultsFolder, "TSPMap_RandomPoints_Color_SwitchCost_2-CollectedTour.tspx")));
@@ -117,23 +120,23 @@ namespace Tests.TestTaking
         }
 
         [Test]
-        public void TheSavedTourIsScoredByItsEuclideanLength()
+        public void TheTourIsScoredFromTheChosenResultsFolderAndNotFromAnEarlierRun()
         {
-            string testFile = LayOutTestRun("Problem TSPMap_RandomPoints_Color_SwitchCost_2.tspx");
-            List<Point2D> cities = MakeCities(50, 7);
-            int[] order = new int[50];
-            for (int i = 0; i < 50; i++)
-                order[i] = (i * 17) % 50;
-            Tour2D tour = new Tour2D(cities, order);
-            TspDocument saved = new TspDocument();
-            saved.Tours.Add(new DocumentTour2D("User Tour", false, tour));
-            saved.Save(Path.Combine(ResultsFolder, "TSPMap_RandomPoints_Color_SwitchCost_1-CollectedTour.tspx"), TspDocumentParts.TourAndLength);
+            string testFile = LayOutTestRun("Problem TSPMap_RandomPoints_Color_SwitchCost_1.tspx");
+            Directory.Delete(ResultsFolder);
+            string results = Path.Combine(Folder, "chosen");
+            Directory.CreateDirectory(results);
+            // A tour of map 2 left from an earlier run.
+            File.WriteAllText(Path.Combine(results, "TSPMap_RandomPoints_Color_SwitchCost_2-CollectedTour.tspx"), "");
 
-            StartTest(testFile);
-            Form1 result = AppHarness.WaitForForm<Form1>();
-            Assert.AreEqual(tour.Length, NumberOf(AppHarness.FindControl<Label>(result, "tourLengthLabel")), 0.01);
-            AppHarness.ClickButton(result, "OK");
+            StartTest(testFile, results);
             Assert.AreEqual("Click OK when ready.", AppHarness.AnswerMessageBox("OK"));
+            DrawTourOnMap(WaitForMap(1), 1);
+            AppHarness.AnswerMessageBox("Yes");
+            Form1 result = AppHarness.WaitForForm<Form1>();
+            Assert.AreEqual(TourLength(MakeCities(50, 1)), NumberOf(AppHarness.FindControl<Label>(result, "tourLengthLabel")), 0.01);
+            AppHarness.ClickButton(result, "OK");
+            Assert.AreEqual("Test Completed.", AppHarness.AnswerMessageBox("OK"));
         }
     }
 }

@@ -81,7 +81,7 @@ namespace TspApplication.Dialogs
         }
 
         /// <summary>
-        /// Both fields only have to parse as Int32, so zero and negative values pass.
+        /// Both fields have to parse as Int32 greater than zero.
         /// </summary>
         private bool IsMapSizeValid()
         {
@@ -93,7 +93,7 @@ namespace TspApplication.Dialogs
             if ( !int.TryParse( heightTextBox.Text, out height ) )
                 return false;
 
-            return true;
+            return width > 0 && height > 0;
         }
 
         private void size256by256RadioButton_CheckedChanged( object sender, EventArgs e )

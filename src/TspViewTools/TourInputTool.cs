@@ -19,6 +19,16 @@ namespace TspApplication.TspViewTools
         /// Read from the count of .tspx files in the results folder each time a tour is closed.
         /// </summary>
         public static int mapNumber = 0;
+        private string m_resultsDirectory = Path.Combine("No color maps", "results");
+
+        /// <summary>
+        /// The results folder that mapNumber counts; a test run sets the one it saves tours in.
+        /// </summary>
+        public string ResultsDirectory
+        {
+            get { return m_resultsDirectory; }
+            set { m_resultsDirectory = value; }
+        }
 
 
         /// <summary>
@@ -66,9 +76,9 @@ namespace TspApplication.TspViewTools
                         View.BeginUpdate();
                         View.TemporaryPath.Cities.Add(e.City.ToCity2D());
                         View.EndUpdate();
-                        // This throws if the results folder does not exist relative to the current
-                        // directory.
-                        mapNumber= Directory.GetFiles(Path.Combine("No color maps", "results"), "*.tspx").Length;
+                        // This throws if the results folder does not exist; the default is relative
+                        // to the current directory.
+                        mapNumber= Directory.GetFiles(m_resultsDirectory, "*.tspx").Length;
 
                         DialogResult result;
                         result = MessageBox.Show("You did map "+  (mapNumber + 1) + " out of 30. Are you satisfied with your answer?", "Tour Complete", 
