@@ -27,14 +27,16 @@ namespace TspApplication.Commands
 
     protected override void ExecuteOnForm()
     {
-      KMeansCalculationOptionsDialog dlg = new KMeansCalculationOptionsDialog();
-      if (dlg.ShowDialog() != DialogResult.OK)
-        throw new CommandAbortedException();
-      // Copied to fields because DoWork runs on another thread and cannot read the dialog.
-      m_minClusterCount = dlg.MinClusterCount;
-      m_maxClusterCount = dlg.MaxClusterCount;
+      using (KMeansCalculationOptionsDialog dlg = new KMeansCalculationOptionsDialog())
+      {
+        if (dlg.ShowDialog() != DialogResult.OK)
+          throw new CommandAbortedException();
+        // Copied to fields because DoWork runs on another thread and cannot read the dialog.
+        m_minClusterCount = dlg.MinClusterCount;
+        m_maxClusterCount = dlg.MaxClusterCount;
+      }
 
-      if (Document.Cities.Count < dlg.MinClusterCount || Document.Cities.Count < dlg.MaxClusterCount)
+      if (Document.Cities.Count < m_minClusterCount || Document.Cities.Count < m_maxClusterCount)
       {
         MessageBox.Show("There must be at least as many cities on the map as KMeans clusters.",
             "Error Calculating KMeans", MessageBoxButtons.OK, MessageBoxIcon.Error);
