@@ -39,9 +39,10 @@ namespace TspApplication
                 Thread workThread = new Thread(pi.ThreadWorkStart);
                 workThread.Start();
                 // A task done within one second returns true without showing the dialog.
-                bool finishedQuickly = workThread.Join(s_waitTimeBeforeDialog);
+                workThread.Join(s_waitTimeBeforeDialog);
                 // The worker marks itself finished under the same lock before it reads
                 // m_dialogStarted, so either it closes the dialog or no dialog is shown.
+                bool finishedQuickly;
                 lock (pi) {
                     finishedQuickly = pi.m_finished;
                     pi.m_dialogStarted = !finishedQuickly;
