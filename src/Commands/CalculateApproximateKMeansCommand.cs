@@ -19,12 +19,17 @@ namespace TspApplication.Commands
 
     protected override void ExecuteOnForm()
     {
-      KMeansCalculationOptionsDialog dlg = new KMeansCalculationOptionsDialog();
-      if (dlg.ShowDialog() != DialogResult.OK)
-        throw new CommandAbortedException();
+      int minClusterCount, maxClusterCount;
+      using (KMeansCalculationOptionsDialog dlg = new KMeansCalculationOptionsDialog())
+      {
+        if (dlg.ShowDialog() != DialogResult.OK)
+          throw new CommandAbortedException();
+        minClusterCount = dlg.MinClusterCount;
+        maxClusterCount = dlg.MaxClusterCount;
+      }
 
       // Both cluster counts must not exceed the number of cities.
-      if (Document.Cities.Count < dlg.MinClusterCount || Document.Cities.Count < dlg.MaxClusterCount)
+      if (Document.Cities.Count < minClusterCount || Document.Cities.Count < maxClusterCount)
       {
         MessageBox.Show("There must be at least as many cities on the map as KMeans clusters.",
             "Error Calculating KMeans", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -34,7 +39,7 @@ namespace TspApplication.Commands
       // Do the clustering
       ApproxamateKMeansClusterer clusterer = new ApproxamateKMeansClusterer();
       Map2D map = Document.GetMap();
-      Cluster2D[] clusters = clusterer.SolveAndDetermineClusterCount(map.Cities, dlg.MinClusterCount, dlg.MaxClusterCount);
+      Cluster2D[] clusters = clusterer.SolveAndDetermineClusterCount(map.Cities, minClusterCount, maxClusterCount);
 
       // Draw them on the screen
       Document.Rectangles.Clear();

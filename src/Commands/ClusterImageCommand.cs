@@ -25,16 +25,23 @@ namespace TspApplication.Commands
     /// </summary>
     protected override void ExecuteOnForm()
     {
-      ImageClusteringOptionsDialog dlg = new ImageClusteringOptionsDialog();
-      if (dlg.ShowDialog() != DialogResult.OK)
-        throw new CommandAbortedException();
+      int minClusterCount, maxClusterCount, horizontalPixelCount, verticalPixelCount;
+      using (ImageClusteringOptionsDialog dlg = new ImageClusteringOptionsDialog())
+      {
+        if (dlg.ShowDialog() != DialogResult.OK)
+          throw new CommandAbortedException();
+        minClusterCount = dlg.MinClusterCount;
+        maxClusterCount = dlg.MaxClusterCount;
+        horizontalPixelCount = dlg.HorizontalPixelCount;
+        verticalPixelCount = dlg.VerticalPixelCount;
+      }
 
       Camera camera;
       Map2D map = Document.GetMap();
       // Cities take priority over the image when both are present.
       if (Document.Cities.Count > 0)
       {
-        if (Document.Cities.Count < dlg.MinClusterCount || Document.Cities.Count < dlg.MaxClusterCount)
+        if (Document.Cities.Count < minClusterCount || Document.Cities.Count < maxClusterCount)
         {
           MessageBox.Show("There must be at least as many cities on the map as KMeans clusters.",
               "Error Calculating Image Clustering", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -57,7 +64,7 @@ namespace TspApplication.Commands
       var pixelClusterer = new ApproximateKMeansImageClusterer();
       pixelClusterer.ClusterCount = 4;
       // Samples the whole map as HorizontalPixelCount by VerticalPixelCount pixels.
-      double[,] image = camera.TakePhoto(0, map.Size.Width, dlg.HorizontalPixelCount, 0, map.Size.Height, dlg.VerticalPixelCount);
+      double[,] image = camera.TakePhoto(0, map.Size.Width, horizontalPixelCount, 0, map.Size.Height, verticalPixelCount);
 
       // Build up a mask
       bool[,] mask = new bool[image.GetLength(0), image.GetLength(1)];
@@ -66,7 +73,7 @@ namespace TspApplication.Commands
          mask[i, j] = true;
 
       ImageClustering imageClustering =
-          pixelClusterer.SolveAndDetermineClusterCount(image, mask, 1, dlg.MinClusterCount, dlg.MaxClusterCount);
+          pixelClusterer.SolveAndDetermineClusterCount(image, mask, 1, minClusterCount, maxClusterCount);
 
       // Do the clustering
       Document.Rectangles.Clear();
@@ -74,8 +81,8 @@ namespace TspApplication.Commands
 
 
       // Map units per pixel, e.g. a 1000 wide map in 50 pixels gives 20.
-      var pixelToMapScaleX = (double)map.Size.Width / (double)dlg.HorizontalPixelCount;
-      var pixelToMapScaleY = (double)map.Size.Height / (double)dlg.VerticalPixelCount;
+      var pixelToMapScaleX = (double)map.Size.Width / (double)horizontalPixelCount;
+      var pixelToMapScaleY = (double)map.Size.Height / (double)verticalPixelCount;
 
 
       var colors = Color.MakeDistinct(imageClustering.ClusterCount);
