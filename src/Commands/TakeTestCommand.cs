@@ -87,9 +87,9 @@ namespace TspApplication.Commands
             //Check if we did a okCancelTask
             if (task is OkCancelBoxTask)
             {
-                OkCancelBoxTask dlg = task as OkCancelBoxTask;
+                OkCancelBoxTask okCancelTask = task as OkCancelBoxTask;
 
-                string text = File.ReadAllText(Path.Combine(m_testFilesDirectory, dlg.ContentFile));
+                string text = File.ReadAllText(Path.Combine(m_testFilesDirectory, okCancelTask.ContentFile));
                 DialogResult result = MessageBox.Show(text, "Message", MessageBoxButtons.OKCancel);
 
                 if (result != DialogResult.OK)
@@ -106,8 +106,8 @@ namespace TspApplication.Commands
             }
             else if (task is SolveTspProblemTask)
             {
-                SolveTspProblemTask task3 = task as SolveTspProblemTask;
-                m_curProblemFile = Path.Combine(m_testFilesDirectory, task3.ProblemFile);
+                SolveTspProblemTask solveTask = task as SolveTspProblemTask;
+                m_curProblemFile = Path.Combine(m_testFilesDirectory, solveTask.ProblemFile);
 
                 // The previous problem is cleared before the user confirms readiness, so the new
                 // map is only shown after OK.
@@ -142,63 +142,60 @@ namespace TspApplication.Commands
 
         // Reads up to 30 lines of text shown with the result of each problem; a 31st line would
         // overflow the array.
-        string[] optLengths = new string[30];
-        int loc_ind = 0;
-        string loc_line;
-        using (System.IO.StreamReader loc_file = new System.IO.StreamReader("solutionInfo.txt"))
-            while ((loc_line = loc_file.ReadLine()) != null)
+        string[] solutionInfoLines = new string[30];
+        int lineCount = 0;
+        string solutionInfoLine;
+        using (System.IO.StreamReader reader = new System.IO.StreamReader("solutionInfo.txt"))
+            while ((solutionInfoLine = reader.ReadLine()) != null)
             {
-                System.Console.WriteLine("line={0}", loc_line);
-                optLengths[loc_ind] = loc_line;
-                loc_ind++;
+                System.Console.WriteLine("line={0}", solutionInfoLine);
+                solutionInfoLines[lineCount] = solutionInfoLine;
+                lineCount++;
             }
 
         // The position of this tour among the tours saved in this run, whatever files earlier
         // runs left in the results folder.
-        int count1 = m_savedTourCount++;
+        int tourPosition = m_savedTourCount++;
 
-        string path2 = "randomNumbers.txt";
-
-        int y = 0;
-        Int16[] randomNumber = new Int16[30];
-        foreach (string line1 in System.IO.File.ReadLines(path2))
+        int problemCount = 0;
+        Int16[] problemNumbers = new Int16[30];
+        foreach (string line in System.IO.File.ReadLines("randomNumbers.txt"))
         {
             // Each line maps a result position to a problem number; that number picks
             // the saved file, the best known length and the text line.
-            randomNumber[y] = Convert.ToInt16(line1);
-            y++;
+            problemNumbers[problemCount] = Convert.ToInt16(line);
+            problemCount++;
         }
-        System.Console.WriteLine("--r: {0}", count1);
-        System.Console.WriteLine("--rf: {0}", randomNumber[count1]);
-        int x = 0;
-        string curTourSavedFilePath = Path.Combine(m_resultsDirectory, "TSPMap_RandomPoints_Color_SwitchCost_" + randomNumber[count1].ToString() + "-CollectedTour.tspx");
+        System.Console.WriteLine("--r: {0}", tourPosition);
+        System.Console.WriteLine("--rf: {0}", problemNumbers[tourPosition]);
+        int column = 0;
+        string curTourSavedFilePath = Path.Combine(m_resultsDirectory, "TSPMap_RandomPoints_Color_SwitchCost_" + problemNumbers[tourPosition].ToString() + "-CollectedTour.tspx");
         System.Console.WriteLine(curTourSavedFilePath);
-        int[,] curTourSavedArray = new int[50, 3];
+        int[,] savedTourCities = new int[50, 3];
 
-        int i1 = 0;
-        foreach (string line1 in System.IO.File.ReadLines(curTourSavedFilePath))
+        int lineIndex = 0;
+        foreach (string line in System.IO.File.ReadLines(curTourSavedFilePath))
         {
             // Lines 6 to 55 hold the 50 cities of the saved tour; each line gives x, y
             // and a third value, taken from its digit runs.
-            if (!(i1 < 6) && i1 <= 55)
+            if (lineIndex >= 6 && lineIndex <= 55)
             {
 
 
-                string[] curTour = System.Text.RegularExpressions.Regex.Split(line1, @"\D+");
+                string[] numbers = System.Text.RegularExpressions.Regex.Split(line, @"\D+");
 
-                x = 0;
-                foreach (string value in curTour)
+                column = 0;
+                foreach (string value in numbers)
                 {
                     if (!string.IsNullOrEmpty(value))
                     {
-                        int i = int.Parse(value);
-                        curTourSavedArray[i1 - 6, x] = i;
-                        x++;
+                        savedTourCities[lineIndex - 6, column] = int.Parse(value);
+                        column++;
                     }
                 }
 
             }
-            i1++;
+            lineIndex++;
         }
 
         double latestLength = 0;
@@ -206,7 +203,7 @@ namespace TspApplication.Commands
         {
             for (int j = 0; j < 3; j++)
             {
-                System.Console.WriteLine("-- {0}", curTourSavedArray[i, j]);
+                System.Console.WriteLine("-- {0}", savedTourCities[i, j]);
             }
 
             // Closed tour of 50 cities: the last edge returns to city 0. An edge whose
@@ -214,44 +211,43 @@ namespace TspApplication.Commands
             // adds 5 when equal and 10 when different.
             if (i != 49)
             {
-                if (curTourSavedArray[i, 2] == curTourSavedArray[i + 1, 2])
+                if (savedTourCities[i, 2] == savedTourCities[i + 1, 2])
                 {
-                    latestLength = latestLength + Math.Sqrt(Math.Pow((float)(curTourSavedArray[i, 0] - curTourSavedArray[i + 1, 0]), 2) + Math.Pow((float)(curTourSavedArray[i, 1] - curTourSavedArray[i + 1, 1]), 2));
+                    latestLength = latestLength + Math.Sqrt(Math.Pow(savedTourCities[i, 0] - savedTourCities[i + 1, 0], 2) + Math.Pow(savedTourCities[i, 1] - savedTourCities[i + 1, 1], 2));
                 }
-                else{ latestLength = latestLength + 2 * Math.Sqrt(Math.Pow((float)(curTourSavedArray[i, 0] - curTourSavedArray[i + 1, 0]), 2) + Math.Pow((float)(curTourSavedArray[i, 1] - curTourSavedArray[i + 1, 1]), 2));}
+                else{ latestLength = latestLength + 2 * Math.Sqrt(Math.Pow(savedTourCities[i, 0] - savedTourCities[i + 1, 0], 2) + Math.Pow(savedTourCities[i, 1] - savedTourCities[i + 1, 1], 2));}
             }
             else
             {
-                if (curTourSavedArray[i, 2] == curTourSavedArray[0, 2])
+                if (savedTourCities[i, 2] == savedTourCities[0, 2])
                 {
-                    latestLength = latestLength + Math.Sqrt(Math.Pow((float)(curTourSavedArray[i, 0] - curTourSavedArray[0  , 0]), 2) + Math.Pow((float)(curTourSavedArray[i, 1] - curTourSavedArray[0, 1]), 2));
+                    latestLength = latestLength + Math.Sqrt(Math.Pow(savedTourCities[i, 0] - savedTourCities[0  , 0], 2) + Math.Pow(savedTourCities[i, 1] - savedTourCities[0, 1], 2));
                 }
                 else
                 {
-                    latestLength = latestLength + 2 * Math.Sqrt(Math.Pow((float)(curTourSavedArray[i, 0] - curTourSavedArray[0, 0]), 2) + Math.Pow((float)(curTourSavedArray[i, 1] - curTourSavedArray[0, 1]), 2));
+                    latestLength = latestLength + 2 * Math.Sqrt(Math.Pow(savedTourCities[i, 0] - savedTourCities[0, 0], 2) + Math.Pow(savedTourCities[i, 1] - savedTourCities[0, 1], 2));
                 }
             }
         }
         System.Console.WriteLine("distance = {0}", latestLength);
 
-        string path3 = "NoColorOptimalLength.txt";
-        int y3 = 0;
-        double[] randomNumber3 = new double[30];
-        foreach (string line1 in System.IO.File.ReadLines(path3))
+        int optimalLengthCount = 0;
+        double[] optimalLengths = new double[30];
+        foreach (string line in System.IO.File.ReadLines("NoColorOptimalLength.txt"))
         {
-            randomNumber3[y3] = Convert.ToDouble(line1);
-            System.Console.WriteLine("-- {0}", randomNumber3[y3]);
-            y3++;
+            optimalLengths[optimalLengthCount] = Convert.ToDouble(line);
+            System.Console.WriteLine("-- {0}", optimalLengths[optimalLengthCount]);
+            optimalLengthCount++;
 
         }
 
         // Best known length for the problem just scored, indexed by problem number,
         // not by result position.
-        float optLength = (float)randomNumber3[randomNumber[count1]];
+        float optimalLength = (float)optimalLengths[problemNumbers[tourPosition]];
 
-        string current_output_text = optLengths[randomNumber[count1]];
-        Form1 f1 = new Form1(current_output_text, (float)latestLength, optLength);
-        f1.ShowDialog();
+        string solutionInfo = solutionInfoLines[problemNumbers[tourPosition]];
+        Form1 resultForm = new Form1(solutionInfo, (float)latestLength, optimalLength);
+        resultForm.ShowDialog();
 
         DoTask();
     }
