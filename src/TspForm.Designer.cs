@@ -181,7 +181,7 @@ namespace TspApplication
             this.modeEditToolStripMenuItem.Name = "modeEditToolStripMenuItem";
             this.modeEditToolStripMenuItem.Size = new System.Drawing.Size(130, 22);
             this.modeEditToolStripMenuItem.Text = "Edit";
-            this.modeEditToolStripMenuItem.Click += new System.EventHandler(this.modeNormalToolStripMenuItem_Click);
+            this.modeEditToolStripMenuItem.Click += new System.EventHandler(this.modeEditToolStripMenuItem_Click);
             // 
             // modeInputTourToolStripMenuItem
             // 
@@ -639,7 +639,7 @@ namespace TspApplication
             this.specialPurposeToolStrip.TabIndex = 4;
             this.specialPurposeToolStrip.Text = "toolStrip1";
             this.specialPurposeToolStrip.Visible = false;
-            this.specialPurposeToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.userDataCollectionToolStrip_ItemClicked);
+            this.specialPurposeToolStrip.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.specialPurposeToolStrip_ItemClicked);
             // 
             // undoPlaceCityToolStripButton
             // 
@@ -650,7 +650,7 @@ namespace TspApplication
             this.undoPlaceCityToolStripButton.Padding = new System.Windows.Forms.Padding(0, 10, 0, 10);
             this.undoPlaceCityToolStripButton.Size = new System.Drawing.Size(45, 39);
             this.undoPlaceCityToolStripButton.Text = "Undo";
-            this.undoPlaceCityToolStripButton.Click += new System.EventHandler(this.undoPlaceCityToolStripButtonToolStripButton_Click);
+            this.undoPlaceCityToolStripButton.Click += new System.EventHandler(this.undoPlaceCityToolStripButton_Click);
             // 
             // restartInputtingTourToolStripButton
             // 

@@ -62,7 +62,7 @@ namespace TspApplication
             // Subscribed only after the optional Load, so anything Load does to the document's
             // updates never reaches RefreshUndoRedoLists; the lists start out as the designer left
             // them, disabled.
-            View.Document.UpdatesChanged += new EventHandler(m_stateSequence_Changed);
+            View.Document.UpdatesChanged += new EventHandler(Document_UpdatesChanged);
 
             m_editTool = new EditTool();
             m_tourInputTool = new TourInputTool();
@@ -179,7 +179,7 @@ namespace TspApplication
         /// <summary>
         /// Handle switching to normal mode
         /// </summary>
-        private void modeNormalToolStripMenuItem_Click(object sender, EventArgs e)
+        private void modeEditToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Tool = m_editTool;
             CheckModeToolStripItem(modeEditToolStripMenuItem);
@@ -319,12 +319,12 @@ namespace TspApplication
                 // fails TryParse and leaves the zoom unchanged.
                 if (s.Length > 0 && s[s.Length - 1] == '%')
                     s = s.Substring(0, s.Length - 1);
-                int iZ;
+                int zoom;
                 // Only values from 5 to 500 are applied. "3%" or "abc" is ignored, and the typed
                 // text stays in the box until the view next reports a zoom.
-                if (int.TryParse(s, out iZ))
-                    if (5 <= iZ && iZ <= 500)
-                        tspView1.Zoom = iZ;
+                if (int.TryParse(s, out zoom))
+                    if (5 <= zoom && zoom <= 500)
+                        tspView1.Zoom = zoom;
                 m_updatingViewZoom = false;
             }
         }
@@ -342,8 +342,8 @@ namespace TspApplication
                 
                 // Margin of 5 pixels on every side of the view. With the designer's 471x459 view,
                 // the client size becomes 481x469.
-                int nX1 = 5;
-                Size size = Size.Add(tspView1.Size, new Size(nX1*2, nX1*2));
+                int margin = 5;
+                Size size = Size.Add(tspView1.Size, new Size(margin*2, margin*2));
                 // The form is only resized to fit the view on Load. Ordinary resizes just
                 // re-centre the view.
                 if (resizeForm)
@@ -476,7 +476,7 @@ namespace TspApplication
         /// <summary>
         /// Handle the state condition being changed
         /// </summary>
-        void m_stateSequence_Changed(object sender, EventArgs e)
+        void Document_UpdatesChanged(object sender, EventArgs e)
         {
             RefreshUndoRedoLists();
         }
@@ -557,7 +557,7 @@ namespace TspApplication
         /// <summary>
         /// Handle an item being clicked on the user data collection strip
         /// </summary>
-        private void userDataCollectionToolStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        private void specialPurposeToolStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             
         }
@@ -565,7 +565,7 @@ namespace TspApplication
         /// <summary>
         /// Handle the "undo place city" button click.
         /// </summary>
-        private void undoPlaceCityToolStripButtonToolStripButton_Click(object sender, EventArgs e)
+        private void undoPlaceCityToolStripButton_Click(object sender, EventArgs e)
         {
             // The special-purpose buttons are visible whatever the tool, so the current tool is
             // checked before use.
@@ -573,11 +573,11 @@ namespace TspApplication
                 MessageBox.Show("This button can only be used during tour inputting.");
             else
             {
-                TourInputTool uits = Tool as TourInputTool;
+                TourInputTool tourInputTool = Tool as TourInputTool;
                 // Undo is only attempted when the tool reports there is a placed city to take
                 // back; otherwise the click does nothing.
-                if (uits.CanUndoPlaceCity)
-                    uits.UndoPlaceCity();
+                if (tourInputTool.CanUndoPlaceCity)
+                    tourInputTool.UndoPlaceCity();
             }
         }
 
@@ -590,8 +590,8 @@ namespace TspApplication
                 MessageBox.Show("This button can only be used during tour inputting.");
             else
             {
-                TourInputTool itit = Tool as TourInputTool;
-                itit.Restart();
+                TourInputTool tourInputTool = Tool as TourInputTool;
+                tourInputTool.Restart();
             }
         }
 
