@@ -92,12 +92,12 @@ namespace TspApplication
                     // The tag strings "points" and "shapes" must match the strings tested in
                     // SetItemVisible and removeToolStripMenuItem_Click. For example, 1 city gives
                     // "1 Point" and 3 give "3 Points".
-                    TreeNode node1 = new TreeNode(m_document.Cities.Count + " " + (m_document.Cities.Count == 1 ? "Point" : "Points"));
-                    node1.ImageKey = "Cities";
-                    node1.SelectedImageKey = "Cities";
-                    node1.Tag = "points";
-                    node1.Checked = m_document.CitiesVisible;
-                    treeView1.Nodes.Add(node1);
+                    TreeNode pointsNode = new TreeNode(m_document.Cities.Count + " " + (m_document.Cities.Count == 1 ? "Point" : "Points"));
+                    pointsNode.ImageKey = "Cities";
+                    pointsNode.SelectedImageKey = "Cities";
+                    pointsNode.Tag = "points";
+                    pointsNode.Checked = m_document.CitiesVisible;
+                    treeView1.Nodes.Add(pointsNode);
                 }
 
                 // Rectangles and line segments share one node, so 2 rectangles and 1 segment show
@@ -105,12 +105,12 @@ namespace TspApplication
                 if (m_document.Rectangles.Count + m_document.LineSegments.Count > 0)
                 {
                     int numShapes = m_document.Rectangles.Count + m_document.LineSegments.Count;
-                    TreeNode node2 = new TreeNode(numShapes + " " + (numShapes == 1 ? "Shape" : "Shapes"));
-                    node2.ImageKey = "Shapes";
-                    node2.SelectedImageKey = "Shapes";
-                    node2.Tag = "shapes";
-                    node2.Checked = m_document.ShapesVisible;
-                    treeView1.Nodes.Add(node2);
+                    TreeNode shapesNode = new TreeNode(numShapes + " " + (numShapes == 1 ? "Shape" : "Shapes"));
+                    shapesNode.ImageKey = "Shapes";
+                    shapesNode.SelectedImageKey = "Shapes";
+                    shapesNode.Tag = "shapes";
+                    shapesNode.Checked = m_document.ShapesVisible;
+                    treeView1.Nodes.Add(shapesNode);
                 }
 
                 // -1 means no usable optimal length, and the test below compares against exactly

@@ -224,7 +224,7 @@ namespace TspApplication
             // Zoom is scaled first and the translation comes after it, so the border offset of one
             // city radius is zoomed as well. FormToCanvasLocation undoes the same steps in reverse
             // order.
-            g.ScaleTransform((float)m_zoom / (float)100, (float)m_zoom / (float)100);
+            g.ScaleTransform(m_zoom / 100f, m_zoom / 100f);
             g.TranslateTransform(m_cityRadius, m_cityRadius);
 
             TspDrawer drawer = new TspDrawer(g);
@@ -365,11 +365,11 @@ namespace TspApplication
                 int newWidth = m_document.MapSize.Width + m_cityRadius * 2;
                 int newHeight = m_document.MapSize.Height + m_cityRadius * 2;
                 Size newSize = new Size((int)(newWidth * ((double)Zoom / 100)), (int)(newHeight * ((double)Zoom / 100)));
-                var screen = Screen.PrimaryScreen.Bounds.Size;
+                var screenSize = Screen.PrimaryScreen.Bounds.Size;
                 // The size is limited to three times the primary screen. Past that, the zoom is
                 // lowered to fit the current client size instead. Setting Zoom calls this method
                 // again, which then takes the first branch.
-                if (newSize.Width < screen.Width * 3 && newSize.Height < screen.Height * 3)
+                if (newSize.Width < screenSize.Width * 3 && newSize.Height < screenSize.Height * 3)
                 {
                     this.ClientSize = newSize;
                 }

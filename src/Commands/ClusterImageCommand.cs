@@ -81,8 +81,8 @@ namespace TspApplication.Commands
 
 
       // Map units per pixel, e.g. a 1000 wide map in 50 pixels gives 20.
-      var pixelToMapScaleX = (double)map.Size.Width / (double)horizontalPixelCount;
-      var pixelToMapScaleY = (double)map.Size.Height / (double)verticalPixelCount;
+      var pixelToMapScaleX = (double)map.Size.Width / horizontalPixelCount;
+      var pixelToMapScaleY = (double)map.Size.Height / verticalPixelCount;
 
 
       var colors = Color.MakeDistinct(imageClustering.ClusterCount);

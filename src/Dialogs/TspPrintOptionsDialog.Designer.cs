@@ -81,7 +81,7 @@ namespace TspApplication.Dialogs
             this.growToFitCheckBox.TabIndex = 2;
             this.growToFitCheckBox.Text = "Grow to Fit";
             this.growToFitCheckBox.UseVisualStyleBackColor = true;
-            this.growToFitCheckBox.CheckedChanged += new System.EventHandler(this.checkBox2_CheckedChanged);
+            this.growToFitCheckBox.CheckedChanged += new System.EventHandler(this.growToFitCheckBox_CheckedChanged);
             // 
             // shrinkToFitCheckBox
             // 

@@ -13,7 +13,7 @@ namespace TspApplication.Dialogs
             ScalingOptions = new ScalingOptions();
         }
 
-        private void checkBox2_CheckedChanged(object sender, EventArgs e)
+        private void growToFitCheckBox_CheckedChanged(object sender, EventArgs e)
         {
 
         }

@@ -126,7 +126,7 @@ namespace TspApplication.TspViewTools
             {
                 // With no city selected, RemoveAt(-1) would throw, so Delete does nothing then.
                 if (View.SelectedCityIndex != -1)
-                    PromptRemoveSelectedCity();
+                    RemoveSelectedCity();
             }
         }
 
@@ -146,7 +146,7 @@ namespace TspApplication.TspViewTools
 
         private void m_removeCityToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PromptRemoveSelectedCity();
+            RemoveSelectedCity();
         }
 
         private void DeslectCities()
@@ -157,7 +157,7 @@ namespace TspApplication.TspViewTools
             }
         }
 
-        private void PromptRemoveSelectedCity()
+        private void RemoveSelectedCity()
         {
             using (UpdateScope update = Document.CreateUpdateScope("Remove Selected City"))
             {
