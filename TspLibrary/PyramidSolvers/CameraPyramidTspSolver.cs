@@ -189,7 +189,7 @@ namespace TspLibrary
                 parentOwners = owners;
                 if (top == null)
                     top = level;
-                if (pixels * 2 > m_finestPixelCount || (untilOneCityAPixel && MostIntensity(photo) <= 1))
+                if (pixels * 2 > m_finestPixelCount || (untilOneCityAPixel && MaxIntensity(photo) <= 1))
                     break;
             }
             m_finest = parents;
@@ -197,7 +197,7 @@ namespace TspLibrary
             return top;
         }
 
-        private static double MostIntensity(double[,] photo)
+        private static double MaxIntensity(double[,] photo)
         {
             double most = 0;
             foreach (double intensity in photo)

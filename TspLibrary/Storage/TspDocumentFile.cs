@@ -98,8 +98,8 @@ namespace TspLibrary.Storage
                 if (all)
                 {
                     List<DocumentElement> shapes = new List<DocumentElement>();
-                    shapes.AddRange(state.Rectangles.ToArray());
-                    shapes.AddRange(state.LineSegments.ToArray());
+                    shapes.AddRange(state.Rectangles);
+                    shapes.AddRange(state.LineSegments);
                     WriteList(writer, "Shapes", shapes);
                     WriteList(writer, "Groups", state.Groups);
                 }
