@@ -14,7 +14,7 @@ namespace Tests.Algorithms
     /// Calculate Optimal Tour and the two k-means calculations, run from the started program.
     /// </summary>
     [TestFixture]
-    public class AlgorithmJobTests : ProgramTest
+    public class AlgorithmCommandTests : ProgramTest
     {
         /// <summary>Nine cities in three groups far apart.</summary>
         private static readonly int[] s_threeGroups = { 50, 50, 60, 55, 55, 65, 300, 60, 310, 70, 305, 50, 150, 400, 160, 410, 140, 405 };

@@ -17,7 +17,7 @@ using TspLibrary;
 namespace Tests.Printing
 {
     /// <summary>
-    /// Job: File > Quick Print and File > Print of a document with cities, a tour and a rectangle.
+    /// File > Quick Print and File > Print of a document with cities, a tour and a rectangle.
     /// Needs a default printer that writes PDF files into ~/PDF: CUPS with cups-pdf (README).
     /// </summary>
     [TestFixture]

@@ -14,10 +14,10 @@ using TspLibrary;
 namespace Tests.Program
 {
     /// <summary>
-    /// One test per job of issue 3, each run from the started program as a user would run it.
+    /// One test per command, each run from the started program as a user would run it.
     /// </summary>
     [TestFixture]
-    public class JobTests : ProgramTest
+    public class CommandTests : ProgramTest
     {
         [Test]
         public void NewDocumentShowsItsMenusToolsSidebarAndMousePosition()
@@ -148,7 +148,7 @@ namespace Tests.Program
         public void MapImageClearCommandsAndTourCycling()
         {
             TspForm form = NewDocument();
-            string image = Path.Combine(Path.GetTempPath(), "shell-test-image.png");
+            string image = Path.Combine(Path.GetTempPath(), "tsp-test-image.png");
             new Bitmap(8, 8).Save(image);
             Click("Map", "Set Image");
             AppHarness.AnswerFileDialog(image);
@@ -395,7 +395,7 @@ namespace Tests.Program
 
         static string TempDirectory()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "shell-tests-" + Path.GetRandomFileName());
+            string dir = Path.Combine(Path.GetTempPath(), "tsp-tests-" + Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
             return dir;
         }

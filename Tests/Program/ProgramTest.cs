@@ -85,7 +85,7 @@ namespace Tests.Program
             AppHarness.CallProtected(form.View, "OnMouseClick", new MouseEventArgs(button, 1, x + 15, y + 15, 0));
         }
 
-        /// <summary>Adds cities straight to the document (setup, not a job under test).</summary>
+        /// <summary>Adds cities straight to the document (setup, not a command under test).</summary>
         protected static void AddCities(TspForm form, params int[] xy)
         {
             AppHarness.Ui(() =>

@@ -10,7 +10,7 @@ using TspLibrary;
 namespace Tests.Program
 {
     /// <summary>
-    /// The rules the jobs rest on: the main window shows the active document's menus, tools and
+    /// The rules the commands rest on: the main window shows the active document's menus, tools and
     /// sidebar and nothing of the others, and gives its own back when the last one closes.
     /// </summary>
     [TestFixture]
@@ -52,18 +52,18 @@ namespace Tests.Program
         [Test]
         public void NewDocumentsAreNumberedAndAFileShowsItsName()
         {
-            string file = Path.Combine(Path.GetTempPath(), "shell-rule-test.tspx");
+            string file = Path.Combine(Path.GetTempPath(), "tsp-rule-test.tspx");
             new TspDocument().Save(file, true, TspDocumentParts.All);
             int n = int.Parse(NewDocument().Text.Substring("Untitled ".Length));
             Assert.AreEqual("Untitled " + (n + 1), NewDocument().Text);
             AppHarness.Ui(() => Main.CreateTspForm(file));
-            Assert.AreEqual("shell-rule-test.tspx", AppHarness.Ui(() => Main.ActiveMdiChild.Text));
+            Assert.AreEqual("tsp-rule-test.tspx", AppHarness.Ui(() => Main.ActiveMdiChild.Text));
         }
 
         [Test]
         public void AnUnreadableFileIsReportedAndOpensNothing()
         {
-            string file = Path.Combine(Path.GetTempPath(), "shell-rule-test-bad.tspx");
+            string file = Path.Combine(Path.GetTempPath(), "tsp-rule-test-bad.tspx");
             File.WriteAllText(file, "not a document");
             AppHarness.BeginUi(() => Main.CreateTspForm(file));
             StringAssert.Contains("Could not open", AppHarness.AnswerMessageBox("OK"));

@@ -15,7 +15,7 @@ namespace Tests.Pyramids
     /// Cluster Image and the two pyramid tours, run from the started program's menus.
     /// </summary>
     [TestFixture]
-    public class PyramidJobTests
+    public class PyramidCommandTests
     {
         [SetUp]
         public void SetUp()

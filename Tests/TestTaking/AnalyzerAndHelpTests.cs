@@ -10,7 +10,7 @@ using TspLibrary;
 namespace Tests.TestTaking
 {
     /// <summary>
-    /// Jobs: Tools > Analyzer on a folder of collected tours, and Help > Help.
+    /// Tools > Analyzer on a folder of collected tours, and Help > Help.
     /// </summary>
     [TestFixture]
     public class AnalyzerAndHelpTests : TestRun

@@ -10,7 +10,7 @@ using TspLibrary;
 namespace Tests.TestTaking
 {
     /// <summary>
-    /// Job: Tools > Take Test in the README's layout: a message task and two 50-city problems.
+    /// Tools > Take Test in the README's layout: a message task and two 50-city problems.
     /// </summary>
     [TestFixture]
     public class TakeTestTests : TestRun

@@ -7,7 +7,7 @@ using TspApplication;
 namespace Tests.TestTaking
 {
     /// <summary>
-    /// Job: open a test, change a task, Save, Save As, and reopen both.
+    /// Opens a test, changes a task, saves it with Save and Save As, and reopens both.
     /// </summary>
     [TestFixture]
     public class TestFormTests : TestRun

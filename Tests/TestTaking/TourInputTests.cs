@@ -9,7 +9,7 @@ using TspLibrary;
 namespace Tests.TestTaking
 {
     /// <summary>
-    /// Job: Mode > Input Tour on a document, as a person draws a tour.
+    /// Mode > Input Tour on a document, as a person draws a tour.
     /// </summary>
     [TestFixture]
     public class TourInputTests : TestRun
